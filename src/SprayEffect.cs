@@ -1,0 +1,35 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns the sprite yellow once the player leaves its trigger.
+/// </summary>
+public class SprayEffect : MonoBehaviour {
+
+	/// <summary>
+	/// Reset to false on each scene start.
+	/// </summary>
+	public static bool issparyed;
+	void Start () { 
+
+		issparyed = false; 
+	}
+	
+	void Update () {
+	
+	}
+	void OnTriggerExit(Collider collision){
+
+		if(collision.gameObject.tag =="Player"){
+
+			if(ButtonForSetting.isstart){
+
+				SpriteRenderer sp = GetComponent<SpriteRenderer>(); 
+
+				sp.color = new Color(1f,0.92f,0.016f,1);
+
+			}
+
+		}
+
+	}
+}
