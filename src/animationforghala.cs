@@ -23,17 +23,17 @@ public class animationforghala : MonoBehaviour {
 		
 			timer +=Time.deltaTime; 
 
-			if(timer> 10f){
-
-				particl.SetActive(false); 
-
-			}
 			anim.enabled = true; 
 
 
 			if(timer> 3f ){
 
 				particl.SetActive(true); 
+
+			}
+			if(timer> 10f){
+
+				particl.SetActive(false); 
 
 			}
 		}

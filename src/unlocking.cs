@@ -74,50 +74,50 @@ public class unlocking : MonoBehaviour {
 			
 		}
 
-		// From here the keys are named "level13" and on, but fill locks[10] onward.
-		if(PlayerPrefs.GetInt ("level13") ==13 ){ 
+		// clear11 to clear20 fill locks[10] onward the same way.
+		if(PlayerPrefs.GetInt ("clear11") ==11 ){ 
 			
 			locks [10].SetActive (false); 
 			
 		}
-		if(PlayerPrefs.GetInt ("level14") ==14 ){ 
+		if(PlayerPrefs.GetInt ("clear12") ==12 ){ 
 			
 			locks [11].SetActive (false); 
 			
 		}
-		if(PlayerPrefs.GetInt ("level15") ==15 ){ 
+		if(PlayerPrefs.GetInt ("clear13") ==13 ){ 
 			
 			locks [12].SetActive (false); 
 			
 		}
-		if(PlayerPrefs.GetInt ("level16") ==16 ){ 
+		if(PlayerPrefs.GetInt ("clear14") ==14 ){ 
 			
 			locks [13].SetActive (false); 
 			
-		}if(PlayerPrefs.GetInt ("level17") ==17 ){ 
+		}if(PlayerPrefs.GetInt ("clear15") ==15 ){ 
 			
 			locks [14].SetActive (false); 
 			
 		}
-		if(PlayerPrefs.GetInt ("level18") ==18 ){ 
+		if(PlayerPrefs.GetInt ("clear16") ==16 ){ 
 			
 			locks [15].SetActive (false); 
 			
 		}
-		if(PlayerPrefs.GetInt ("level19") ==19 ){ 
+		if(PlayerPrefs.GetInt ("clear17") ==17 ){ 
 			
 			locks [16].SetActive (false); 
 			
 		}
-		if(PlayerPrefs.GetInt ("level20") ==20 ){ 
+		if(PlayerPrefs.GetInt ("clear18") ==18 ){ 
 			
 			locks [17].SetActive (false); 
 			
-		}if(PlayerPrefs.GetInt ("level21") ==21 ){ 
+		}if(PlayerPrefs.GetInt ("clear19") ==19 ){ 
 			
 			locks [18].SetActive (false); 
 			
-		}if(PlayerPrefs.GetInt ("level22") ==22 ){ 
+		}if(PlayerPrefs.GetInt ("clear20") ==20 ){ 
 			
 			locks [19].SetActive (false); 
 			
