@@ -60,13 +60,13 @@ namespace UnityEngine
 			this.value = value;
 		}
 
-		public static Quaternion identity => new Quaternion(Numerics.Quaternion.Identity);
+		internal static Quaternion identity => new Quaternion(Numerics.Quaternion.Identity);
 
 		/// <summary>
 		/// Each angle from 0 to 360: x from the forward axis's height, y from its heading, z from the
 		/// height of the right and up axes.
 		/// </summary>
-		public Vector3 eulerAngles
+		internal Vector3 eulerAngles
 		{
 			get
 			{

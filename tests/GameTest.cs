@@ -68,6 +68,21 @@ public abstract class GameTest
 	}
 
 	/// <summary>
+	/// Sets the bar one touch short of its threshold; that touch shows the clear option at once and
+	/// the cleared panel 4 s later.
+	/// </summary>
+	protected static void LastTouchClears(GameObject player, GameObject crop, Slider bar, float lastValue, GameObject clearOption, GameObject levelCleared)
+	{
+		bar.value = lastValue;
+		UnityPlayer.Touch(player, crop, "OnTriggerEnter");
+		Frame();
+		Assert.True(clearOption.activeSelf);
+		Assert.False(levelCleared.activeSelf);
+		UnityPlayer.Run(4.1f);
+		Assert.True(levelCleared.activeSelf);
+	}
+
+	/// <summary>
 	/// Sets a private [SerializeField] field, as a scene's saved values do.
 	/// </summary>
 	protected static void Serialized(object script, string field, object value)

@@ -126,7 +126,7 @@ public class JobTests : GameTest
 		Assert.Equal(select.ld.sl.value + "%", select.ld.mytex.text);
 		UnityPlayer.Run(2.9f);
 		Assert.Equal("LevelSelection", SceneManager.GetSceneAt(0).name);
-		UnityPlayer.Run(0.2f);
+		UnityPlayer.Run(0.14f);
 		Assert.Equal("GamePlay", SceneManager.GetSceneAt(0).name);
 	}
 
@@ -220,9 +220,10 @@ public class JobTests : GameTest
 		Assert.False(AppController.isplowbuttonActive);
 		UnityPlayer.Touch(Body("Tractor", "Player"), buttons.gameObject, "OnTriggerEnter");
 		Assert.True(buttons.buttop.activeSelf);
-		UnityPlayer.Run(0.3f);
-		Assert.InRange(dialog.textArea.text.Length, 1, 3);
-		Assert.StartsWith(dialog.textArea.text, "Plow");
+		UnityPlayer.Run(0.25f);
+		Assert.Equal("P", dialog.textArea.text);
+		UnityPlayer.Run(0.15f);
+		Assert.Equal("Pl", dialog.textArea.text);
 		UnityPlayer.Run(0.5f);
 		Assert.Equal("Plow", dialog.textArea.text);
 	}
@@ -392,11 +393,7 @@ public class JobTests : GameTest
 		UnityPlayer.Touch(collector, Body("Wheat69", "wheat"), "OnTriggerEnter");
 		Frame();
 		Assert.False(crop.clearoption.activeSelf);
-		UnityPlayer.Touch(collector, Body("Wheat70", "wheat"), "OnTriggerEnter");
-		Frame();
-		Assert.True(crop.clearoption.activeSelf);
-		UnityPlayer.Run(4.1f);
-		Assert.True(crop.levelclear.activeSelf);
+		LastTouchClears(collector, Body("Wheat70", "wheat"), crop.sl, 69f, crop.clearoption, crop.levelclear);
 		UnityPlayer.Run(5f);
 		Assert.Equal(1, Lines(Interstitial));
 	}
@@ -421,12 +418,7 @@ public class JobTests : GameTest
 		GameObject[] plants = GameObject.FindGameObjectsWithTag("plant");
 		Assert.Equal(2, plants.Length);
 		Assert.Equal(4f, plants[1].transform.position.z);
-		sow.sl.value = 79.5f;
-		UnityPlayer.Touch(seeder, Body("LastWheat", "wheat"), "OnTriggerEnter");
-		Frame();
-		Assert.True(sow.clearoption.activeSelf);
-		UnityPlayer.Run(4.1f);
-		Assert.True(sow.levelclear.activeSelf);
+		LastTouchClears(seeder, Body("LastWheat", "wheat"), sow.sl, 79.5f, sow.clearoption, sow.levelclear);
 	}
 
 	[Fact]
@@ -450,12 +442,7 @@ public class JobTests : GameTest
 		Assert.Equal(1f, sprite.color.b);
 		UnityPlayer.Touch(sprayer, crop, "OnTriggerExit");
 		Assert.Equal(new Color(1f, 0.92f, 0.016f, 1f), sprite.color);
-		spray.sl.value = 86f;
-		UnityPlayer.Touch(sprayer, crop, "OnTriggerEnter");
-		Frame();
-		Assert.True(spray.clearoption.activeSelf);
-		UnityPlayer.Run(4.1f);
-		Assert.True(spray.levelclear.activeSelf);
+		LastTouchClears(sprayer, crop, spray.sl, 86f, spray.clearoption, spray.levelclear);
 	}
 
 	[Fact]
@@ -577,7 +564,7 @@ public class JobTests : GameTest
 		Assert.True(body.isKinematic);
 		UnityPlayer.Run(1f);
 		Assert.False(body.isKinematic);
-		UnityPlayer.Run(7f);
+		UnityPlayer.Run(6.4f);
 		Assert.False(pour.particl.activeSelf);
 		Assert.InRange(heap.transform.localScale.y, 3.5f, 3.7f);
 	}
