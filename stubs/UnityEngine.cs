@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -187,7 +188,7 @@ namespace UnityEngine
 		/// </summary>
 		public void Invoke(string methodName, float time)
 		{
-			var method = UnityPlayer.Find(GetType(), methodName);
+			MethodInfo method = UnityPlayer.Find(GetType(), methodName);
 			if (method == null)
 			{
 				Console.WriteLine("Trying to Invoke method: " + GetType().Name + "." + methodName + " couldn't be called.");
