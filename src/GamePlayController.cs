@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class GamePlayController : MonoBehaviour
 {
-	public static bool istru;
+	public static bool isnext;
 
 	public GameObject pausemenu;
 
@@ -15,7 +15,7 @@ public class GamePlayController : MonoBehaviour
 	private void Start()
 	{
 		this.levelcmo.SetActive(false);
-		GamePlayController.istru = false;
+		GamePlayController.isnext = false;
 		admob.Admob.Instance().removeNativeBanner("Native2");
 		admob.Admob.Instance().removeNativeBanner("Native3");
 	}
@@ -53,8 +53,8 @@ public class GamePlayController : MonoBehaviour
 		}
 		if (s == "next")
 		{
-			// istru stays true into the next scene until a GamePlayController Start resets it.
-			GamePlayController.istru = true;
+			// isnext stays true into the next scene until a GamePlayController Start resets it.
+			GamePlayController.isnext = true;
 			// timeScale survives scene loads, so it is set back to 1 before leaving. Reply and
 			// menu do the same.
 			Time.timeScale = 1f;

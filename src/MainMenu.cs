@@ -23,7 +23,7 @@ public class MainMenu : MonoBehaviour {
 		levelselection.SetActive (false);
 
 		// Coming back from gameplay with this flag set opens straight on level select.
-		if(GamePlayController.istru){ 
+		if(GamePlayController.isnext){ 
 			mainmenuu.SetActive (false);
 			levelselection.SetActive (true);
 		}

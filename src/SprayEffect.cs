@@ -8,10 +8,10 @@ public class SprayEffect : MonoBehaviour {
 	/// <summary>
 	/// Reset to false on each scene start.
 	/// </summary>
-	public static bool issparyed;
+	public static bool issprayed;
 	void Start () { 
 
-		issparyed = false; 
+		issprayed = false; 
 	}
 	
 	void Update () {

@@ -12,7 +12,7 @@ public class timeronscreen : MonoBehaviour {
 	/// <summary>
 	/// Reset on each scene start; set once the time has run out.
 	/// </summary>
-	public static bool istrue;
+	public static bool istimeup;
 
 	private bool shown;
 
@@ -23,7 +23,7 @@ public class timeronscreen : MonoBehaviour {
 		// 300 seconds is the default for any index not listed.
 		time = 300f;  
 		shown = false;
-		istrue = false; 
+		istimeup = false; 
 
 		// Index 11 is never set by level selection, so its 120 s is unused from that menu.
 		if(LevelSelection.count == 0 ){
@@ -106,7 +106,7 @@ public class timeronscreen : MonoBehaviour {
 		if(time <= 0){
 			
 			
-			istrue = true; 
+			istimeup = true; 
 			// Clamped so the display and later checks never see negative time.
 			time = 0f;
 			faildlevel.SetActive(true); 

@@ -26,7 +26,7 @@ public abstract class GameTest
 		ButtonForSetting.isstart = false;
 		okbuttonfortext.istimeron = false;
 		LevelSelection.count = 0;
-		GamePlayController.istru = false;
+		GamePlayController.isnext = false;
 		AttatchPlowMachine.counter = 0;
 		danybvharna.isanim = false;
 		Console.SetOut(output);
