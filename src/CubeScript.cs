@@ -10,10 +10,8 @@ public class CubeScript : MonoBehaviour
 	{
 		// Resets the static attach count so each scene starts at the first cylinder.
 		AttatchPlowMachine.counter = 0;
-		GameObject[] allCylinders = this.cylinders;
-		for (int i = 0; i < allCylinders.Length; i++)
+		foreach (GameObject cylinder in this.cylinders)
 		{
-			GameObject cylinder = allCylinders[i];
 			cylinder.active = false;
 		}
 		this.cylinders[AttatchPlowMachine.counter].SetActive(true);

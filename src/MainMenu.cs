@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 public class MainMenu : MonoBehaviour {
 	public GameObject mainmenuu;
 	public GameObject levelselection;

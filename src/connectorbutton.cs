@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 /// <summary>
 /// Shows the connect button only while AttatchPlowMachine.connecter is true.
 /// </summary>

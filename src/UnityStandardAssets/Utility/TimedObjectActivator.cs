@@ -40,10 +40,8 @@ namespace UnityStandardAssets.Utility
 		/// </summary>
 		private void Awake()
 		{
-			TimedObjectActivator.Entry[] entries = this.entries.entries;
-			for (int i = 0; i < entries.Length; i++)
+			foreach (TimedObjectActivator.Entry entry in this.entries.entries)
 			{
-				TimedObjectActivator.Entry entry = entries[i];
 				switch (entry.action)
 				{
 				case TimedObjectActivator.Action.Activate:
@@ -70,14 +68,12 @@ namespace UnityStandardAssets.Utility
 			// is 0.
 			yield return new WaitForSeconds(entry.delay);
 			entry.target.SetActive(true);
-			yield break;
 		}
 
 		private IEnumerator Deactivate(TimedObjectActivator.Entry entry)
 		{
 			yield return new WaitForSeconds(entry.delay);
 			entry.target.SetActive(false);
-			yield break;
 		}
 
 		private IEnumerator ReloadLevel(TimedObjectActivator.Entry entry)
@@ -85,7 +81,6 @@ namespace UnityStandardAssets.Utility
 			yield return new WaitForSeconds(entry.delay);
 			// Reloads the first currently loaded scene, by name.
 			SceneManager.LoadScene(SceneManager.GetSceneAt(0).name);
-			yield break;
 		}
 	}
 }
