@@ -46,7 +46,7 @@ public class GrowUpFasal : MonoBehaviour
 		{
 			this.shower.SetActive(true);
 			this.sl.value += 1f;
-			hit.transform.localScale += new Vector3(1f, 1f, 1f);
+			hit.transform.localScale += Vector3.one;
 			// Disabling the collider stops the same wheat from counting twice.
 			hit.GetComponent<BoxCollider>().enabled = false;
 		}

@@ -25,7 +25,7 @@ public class SprayEffect : MonoBehaviour {
 
 				SpriteRenderer sp = GetComponent<SpriteRenderer>(); 
 
-				sp.color = new Color(1f,0.92f,0.016f,1);
+				sp.color = Color.yellow;
 
 			}
 

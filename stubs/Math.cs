@@ -21,6 +21,8 @@ namespace UnityEngine
 
 		public static Vector3 zero => new Vector3(0f, 0f, 0f);
 
+		public static Vector3 one => new Vector3(1f, 1f, 1f);
+
 		public static Vector3 right => new Vector3(1f, 0f, 0f);
 
 		public static Vector3 forward => new Vector3(0f, 0f, 1f);
@@ -152,5 +154,7 @@ namespace UnityEngine
 			this.b = b;
 			this.a = a;
 		}
+
+		public static Color yellow => new Color(1f, 0.92f, 0.016f, 1f);
 	}
 }

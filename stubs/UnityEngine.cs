@@ -234,7 +234,7 @@ namespace UnityEngine
 
 		public Quaternion rotation { get; set; } = Quaternion.identity;
 
-		public Vector3 localScale { get; set; } = new Vector3(1f, 1f, 1f);
+		public Vector3 localScale { get; set; } = Vector3.one;
 
 		public Vector3 eulerAngles => rotation.eulerAngles;
 
