@@ -5,7 +5,7 @@ using UnityStandardAssets.Utility;
 using Xunit;
 
 /// <summary>
-/// One test for each job of JOBS.md, numbered as there.
+/// One test for each job of JOBS.md, in its order.
 /// </summary>
 public class JobTests : GameTest
 {
@@ -14,7 +14,7 @@ public class JobTests : GameTest
 	private const string Interstitial = "StartApp: show ad";
 
 	[Fact]
-	public void Job1NameEntry()
+	public void NameEntry()
 	{
 		StringSave save = null;
 		TextMesh savedName = null;
@@ -49,7 +49,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job2MainMenu()
+	public void MainMenu()
 	{
 		MainMenu menu = Add<MainMenu>("MainMenu");
 		menu.mainmenuu = Make("MainMenuPanel");
@@ -93,7 +93,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job3LevelSelectAndLoading()
+	public void LevelSelectAndLoading()
 	{
 		LevelSelection select = null;
 		mainloading mainBar = null;
@@ -131,7 +131,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job4LevelUnlocks()
+	public void LevelUnlocks()
 	{
 		unlocking unlock = null;
 		MainMenu menu = null;
@@ -175,7 +175,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job5LevelSetUp()
+	public void LevelSetUp()
 	{
 		LevelSelection.count = 3;
 		LevelController levels = Add<LevelController>("LevelController");
@@ -229,7 +229,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job6LevelStart()
+	public void LevelStart()
 	{
 		okbuttonfortext ok = Add<okbuttonfortext>("OkButton");
 		ok.objectivers = Make("ObjectivesPanel");
@@ -257,7 +257,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job7LevelFailure()
+	public void LevelFailure()
 	{
 		timeronscreen timer = Add<timeronscreen>("Timer");
 		timer.faildlevel = Make("LevelFailedPanel", active: false);
@@ -294,7 +294,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job8PauseAndInGameButtons()
+	public void PauseAndInGameButtons()
 	{
 		GamePlayController game = null;
 		PauseMenu pause = null;
@@ -338,7 +338,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job9Harvest()
+	public void Harvest()
 	{
 		GameObject harvester = Body("Harvester");
 		harvest cutter = harvester.AddComponent<harvest>();
@@ -372,7 +372,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job10WheatCollecting()
+	public void WheatCollecting()
 	{
 		GameObject collector = Body("Collector");
 		GrowUpFasal crop = collector.AddComponent<GrowUpFasal>();
@@ -399,7 +399,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job11Sowing()
+	public void Sowing()
 	{
 		GameObject seeder = Body("Seeder");
 		sropogana sow = seeder.AddComponent<sropogana>();
@@ -422,7 +422,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job12Spraying()
+	public void Spraying()
 	{
 		GameObject sprayer = Body("Sprayer", "Player");
 		sprayed spray = sprayer.AddComponent<sprayed>();
@@ -446,7 +446,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job13Plowing()
+	public void Plowing()
 	{
 		GameObject tractor = Body("Tractor");
 		AttatchPlowMachine hitch = tractor.AddComponent<AttatchPlowMachine>();
@@ -498,7 +498,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job14TrolleyLoading()
+	public void TrolleyLoading()
 	{
 		GameObject tractor = Body("Tractor");
 		Rigidbody body = tractor.AddComponent<Rigidbody>();
@@ -534,7 +534,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job15GrainFilling()
+	public void GrainFilling()
 	{
 		GameObject tractor = Body("Tractor");
 		Rigidbody body = tractor.AddComponent<Rigidbody>();
@@ -570,7 +570,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job16Watering()
+	public void Watering()
 	{
 		GameObject plant = Body("Plant");
 		plant.AddComponent<afterWatering>();
@@ -585,7 +585,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job17Cameras()
+	public void Cameras()
 	{
 		GameObject tractor = Body("Tractor", "Player");
 		tractor.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
@@ -612,7 +612,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job18DayAndGuideArrow()
+	public void DayAndGuideArrow()
 	{
 		EffectsOfDay sun = Add<EffectsOfDay>("Sun");
 		sun.speed = 90f;
@@ -627,7 +627,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job19TimedObjects()
+	public void TimedObjects()
 	{
 		int loads = 0;
 		GameObject shown = null;
