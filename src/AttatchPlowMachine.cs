@@ -29,10 +29,11 @@ public class AttatchPlowMachine : MonoBehaviour
 			AttatchPlowMachine.connecter = true;
 			if (connectorbutton.isconnect)
 			{
-				// Destroying the attach object ends the overlap, so later steps do not count it
-				// again.
+				// Destroy waits for the frame's end; hiding the attach object ends the overlap at
+				// once, so later steps in this frame do not count it again.
 				AttatchPlowMachine.counter++;
 				this.PlowMAchine.SetActive(true);
+				hit.gameObject.SetActive(false);
 				UnityEngine.Object.Destroy(hit.gameObject);
 			}
 		}

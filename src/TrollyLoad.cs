@@ -29,13 +29,15 @@ public class TrollyLoad : MonoBehaviour {
 				GetComponent<Rigidbody> ().isKinematic = false; 
 				borya.SetActive(true); 
 				cam.SetActive(false); 
+				istrue = false; 
+				timer = 0f; 
 			}
 			
 		}
 	}
 	/// <summary>
-	/// Runs each frame of overlap, but the trolley is destroyed on the first call, so counter rises
-	/// once per trolley.
+	/// Runs each physics step of overlap, but the trolley is hidden and destroyed on the first call,
+	/// so counter rises once per trolley.
 	/// </summary>
 	void OnTriggerStay(Collider hit){
 
@@ -46,6 +48,7 @@ public class TrollyLoad : MonoBehaviour {
 
 			
 			GetComponent<Rigidbody> ().isKinematic = true; 
+			hit.gameObject.SetActive(false); 
 			Destroy(hit.gameObject); 
 			
 			cam.SetActive(true); 

@@ -29,13 +29,13 @@ public class animateddialog : MonoBehaviour {
 			if (characterIndex > strings[stringIndex].Length){
 				
 				
-				sound.GetComponent<AudioSource>().Play();
 				
 				
 				// Keeps the coroutine alive but idle once the text is complete.
 				continue; //start another interation from the beginning of the while loop 
 			}
 			
+			sound.GetComponent<AudioSource>().Play();
 			textArea.text = strings[stringIndex].Substring(0,characterIndex);
 			
 			characterIndex++;

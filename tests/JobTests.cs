@@ -222,10 +222,12 @@ public class JobTests : GameTest
 		Assert.True(buttons.buttop.activeSelf);
 		UnityPlayer.Run(0.25f);
 		Assert.Equal("P", dialog.textArea.text);
+		Assert.True(dialog.sound.GetComponent<AudioSource>().isPlaying);
 		UnityPlayer.Run(0.15f);
 		Assert.Equal("Pl", dialog.textArea.text);
 		UnityPlayer.Run(0.5f);
 		Assert.Equal("Plow", dialog.textArea.text);
+		Assert.False(dialog.sound.GetComponent<AudioSource>().isPlaying);
 	}
 
 	[Fact]
@@ -473,6 +475,7 @@ public class JobTests : GameTest
 		Frame();
 		Assert.False(hitch.PlowMAchine.activeSelf);
 		UnityPlayer.Touch(tractor, attachPoint, "OnTriggerStay");
+		UnityPlayer.Touch(tractor, attachPoint, "OnTriggerStay");
 		Frame();
 		Assert.True(hitch.PlowMAchine.activeSelf);
 		Assert.Equal(1, AttatchPlowMachine.counter);
@@ -523,6 +526,12 @@ public class JobTests : GameTest
 		Assert.True(load.borya.activeSelf);
 		Assert.False(body.isKinematic);
 		Assert.False(load.cam.activeSelf);
+		GameObject fourthTrolley = Body("FourthTrolley", "trolly");
+		UnityPlayer.Touch(tractor, fourthTrolley, "OnTriggerStay");
+		UnityPlayer.Touch(tractor, fourthTrolley, "OnTriggerStay");
+		Frame();
+		Assert.True(body.isKinematic);
+		Assert.Equal(3, AttatchPlowMachine.counter);
 		GameObject cart = Body("Cart");
 		Rigidbody cartBody = cart.AddComponent<Rigidbody>();
 		cart.AddComponent<secondndlevelCler>();
